@@ -8,7 +8,7 @@ namespace FTPSync
 
         public int InterfaceVersion()
         {
-                return 11;
+            return 11;
         }
 
         public void ReportError(string app, string version, string data)
