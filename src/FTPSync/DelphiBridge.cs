@@ -40,8 +40,8 @@ namespace FTPSync
                         "Licensed: " + licensed.ToString() +
                         ", System: " + Environment.OSVersion + ", " +
                         Environment.ProcessorCount.ToString() + " processors, .NET " + Environment.Version;
-                    var p = new Ping();
-                    p.StatusV1(app, version, cid, status);
+                    var ping = new Ping();
+                    ping.StatusV1(app, version, cid, status);
                 }
                 catch (Exception)
                 {
